@@ -230,6 +230,8 @@ namespace Telnet.test
             this.txtPort.Text = "23";
             this.txtPort.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtPort.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ipTextBox1_KeyUp_1);
+            this.txtPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPort_KeyPress);
+            this.txtPort.TextChanged += new System.EventHandler(this.txtPort_TextChanged);
             // 
             // comboBox1
             // 

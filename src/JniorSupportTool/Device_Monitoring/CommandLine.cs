@@ -243,6 +243,8 @@ namespace Telnet.test
                     {
                         MessageBox.Show(this, "Unable to connect to " + splitbtnConnections.Text, "Unable to connect", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+
+                    pnlBottom.Enabled = true;
                 }
             }
             else
@@ -537,11 +539,11 @@ namespace Telnet.test
                 {
                     hex.Append("   ");
                 }
-
-                hex.Append("  ");
-
-                hex.Append(ascii.ToString());
             }
+
+            hex.Append("  ");
+
+            hex.Append(ascii.ToString());
 
             return hex.ToString();
         }
