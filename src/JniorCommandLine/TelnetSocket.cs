@@ -189,7 +189,7 @@ namespace JniorCommandLine
             _gracefulDisconnect = true;
             if (_socket != null && _socket.Connected)
             {
-                _socket.Close();
+                _socket.Shutdown(SocketShutdown.Both);
             }
         }
 
