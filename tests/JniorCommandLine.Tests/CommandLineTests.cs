@@ -97,10 +97,12 @@ namespace JniorCommandLine.Tests
             }
             finally
             {
-                if (existed && saved != null)
-                    key.SetValue("Telnet IP Address", saved);
-                else if (!existed)
+                if (!existed)
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\EVRARIA");
+                else if (saved != null)
+                    key.SetValue("Telnet IP Address", saved);
+                else
+                    key.DeleteValue("Telnet IP Address");
             }
         }
 

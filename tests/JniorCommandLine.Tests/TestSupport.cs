@@ -89,13 +89,19 @@ namespace JniorCommandLine.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        // Calls a protected On... method as the control's own input would
+        private static void Raise(Type declaring, object target, string method, EventArgs e)
+        {
+            Run(() => declaring.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e }));
+        }
+
         /// <summary>
         /// Raises a control's KeyPress as typing does, and returns whether it was handled.
         /// </summary>
         public static bool Type(Control control, char c)
         {
             KeyPressEventArgs e = new KeyPressEventArgs(c);
-            Run(() => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e }));
+            Raise(typeof(Control), control, "OnKeyPress", e);
             return e.Handled;
         }
 
@@ -104,12 +110,12 @@ namespace JniorCommandLine.Tests
         /// </summary>
         public static void Choose(ToolStrip menu, int index)
         {
-            Run(() => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[index]) }));
+            Raise(typeof(ToolStrip), menu, "OnItemClicked", new ToolStripItemClickedEventArgs(Run(() => menu.Items[index])));
         }
 
         public static void KeyUp(Control control, Keys key)
         {
-            Run(() => typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) }));
+            Raise(typeof(Control), control, "OnKeyUp", new KeyEventArgs(key));
         }
     }
 
