@@ -194,8 +194,14 @@ namespace JniorCommandLine.Tests
 
                 Click(form, "btnConnect");
                 server.Accept();
+                Exception unhandled = null;
+                UnhandledExceptionEventHandler record = (sender, e) => unhandled = (Exception)e.ExceptionObject;
+                AppDomain.CurrentDomain.UnhandledException += record;
                 Close(form);
                 Assert.Empty(server.Read(1));
+                System.Threading.Thread.Sleep(500);
+                AppDomain.CurrentDomain.UnhandledException -= record;
+                Assert.Null(unhandled);
             }
         }
 

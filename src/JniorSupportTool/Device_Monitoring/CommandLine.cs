@@ -778,6 +778,7 @@ namespace Telnet.test
         {
             if (_connection != null)
             {
+                _connection.Disconnected -= connection_Disconnected;
                 _connection.Disconnect();
             }
         }
