@@ -83,6 +83,8 @@ namespace JniorCommandLine.Tests
                     Assert.Equal("23", Ui.Run(() => Get<TextBox>(form, "txtPort").Text));
 
                     Ui.Run(() => Get<TextBox>(form, "txtPort").Text = server.Port.ToString());
+                    // the connect touches the form's controls only from the form's own thread
+                    Control.CheckForIllegalCrossThreadCalls = true;
                     Ui.Run(() => form.SetTelnetIpAddress("127.0.0.1"));
                     server.Accept();
                     Ui.WaitFor(() => connect.Text == "Disconnect");
@@ -97,6 +99,7 @@ namespace JniorCommandLine.Tests
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 if (!existed)
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\EVRARIA");
                 else if (saved != null)

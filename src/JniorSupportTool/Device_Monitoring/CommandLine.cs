@@ -88,9 +88,11 @@ namespace Telnet.test
         {
             ipTextBox1.IPAddress = ipAddress;
             MinimumSize = new Size(300, 200);
+            // the window's handle lets the connect thread hand the click to this thread, also before the window is shown
+            IntPtr handle = Handle;
             Thread connectThread = new Thread(() =>
             {
-                ConnectClick();
+                Invoke(new MethodInvoker(ConnectClick));
             });
             connectThread.Start();
         }
