@@ -20,29 +20,29 @@ namespace JniorCommandLine
             // How many characters to read
             int numRead = 0;
 
-            // If all the data is read, wait for Serial thread to notify
-            if (inPtr == outPtr)
+            lock (_bufferLock)
             {
-                lock (_bufferLock)
+                // If all the data is read, wait for Serial thread to notify
+                if (inPtr == outPtr)
                 {
                     System.Threading.Monitor.Wait(_bufferLock);
                 }
-            }
-            else
-            {
-                // How much data is available in the buffer
-                numRead = inPtr - outPtr;
-                if (numRead < 0)
-                    numRead = _buffer.Length - outPtr;
+                else
+                {
+                    // How much data is available in the buffer
+                    numRead = inPtr - outPtr;
+                    if (numRead < 0)
+                        numRead = _buffer.Length - outPtr;
 
-                // Read no more than what is requested
-                if (numRead > arr.Length)
-                    numRead = arr.Length;
+                    // Read no more than what is requested
+                    if (numRead > arr.Length)
+                        numRead = arr.Length;
 
-                Array.Copy(_buffer, outPtr, arr, 0, numRead);
-                outPtr += numRead;
-                if (outPtr == _buffer.Length)
-                    outPtr = 0;
+                    Array.Copy(_buffer, outPtr, arr, 0, numRead);
+                    outPtr += numRead;
+                    if (outPtr == _buffer.Length)
+                        outPtr = 0;
+                }
             }
 
             return numRead;
@@ -78,10 +78,13 @@ namespace JniorCommandLine
 
         public int GetBufferSize()
         {
-            if (inPtr >= outPtr)
-                return inPtr - outPtr;
+            lock (_bufferLock)
+            {
+                if (inPtr >= outPtr)
+                    return inPtr - outPtr;
 
-            return _buffer.Length - outPtr + inPtr;
+                return _buffer.Length - outPtr + inPtr;
+            }
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace JniorCommandLine.Tests
         private class BufferConnection : Connection
         {
             public void Receive(byte[] bytes) { PutInBuffer(bytes, bytes.Length); }
+            public object Lock { get { return _bufferLock; } }
             public override void Connect() { }
             public override bool IsConnected { get { return true; } }
             public override void Send(string text) { }
@@ -116,6 +117,18 @@ namespace JniorCommandLine.Tests
 
             Assert.Equal(wrapped, head.Take(headLength).Concat(tail.Take(tailLength)));
             Assert.Equal(0, connection.GetBufferSize());
+
+            // data that comes after a reader found the buffer empty still wakes it
+            int read = -1;
+            Thread reader = new Thread(() => read = connection.ReadFromBuffer(ref head)) { IsBackground = true };
+            lock (connection.Lock)
+            {
+                reader.Start();
+                Thread.Sleep(200);
+                connection.Receive(wrapped);
+            }
+            Assert.True(reader.Join(2000));
+            Assert.Equal(30, read);
         }
 
         [Fact]
