@@ -81,7 +81,8 @@ namespace JniorCommandLine
             try
             {
                 int charsReceived;
-                while ((charsReceived = _socket.Receive(buffer)) > 0)
+                // leave room for the rest of a telnet command that a receive splits
+                while ((charsReceived = _socket.Receive(buffer, buffer.Length - 2, SocketFlags.None)) > 0)
                 {
                     try
                     {
@@ -96,6 +97,11 @@ namespace JniorCommandLine
                                     i--;
                                     break;
                                 case (byte)255:   // IAC
+                                    // a command split by the receive: read its remaining bytes
+                                    int more;
+                                    while (charsReceived < i + 3 && (more = _socket.Receive(buffer, charsReceived, i + 3 - charsReceived, SocketFlags.None)) > 0)
+                                        charsReceived += more;
+
                                     RemoveByteFromArray(ref buffer, i, ref charsReceived); // remove IAC from array
                                     int request = (int)buffer[i];
 

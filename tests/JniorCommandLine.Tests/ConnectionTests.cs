@@ -48,14 +48,19 @@ namespace JniorCommandLine.Tests
                 server.Send(new byte[] { 255, 251, 1, 255, 251, 3, (byte)'o', (byte)'k' });
                 Assert.Equal(new byte[] { 255, 253, 1, 255, 253, 3 }, server.Read(6));
                 Assert.True(received.WaitOne(5000));
+                // a command split between two receives
+                server.Send(new byte[] { (byte)'a', 255 });
+                Thread.Sleep(200);
+                server.Send(new byte[] { 252, 1, (byte)'b' });
+                Assert.Equal(new byte[] { 255, 254, 1 }, server.Read(3));
                 string text = "";
                 byte[] buffer = new byte[100];
-                while (text.Length < 2)
+                while (text.Length < 4)
                     text += Encoding.ASCII.GetString(buffer, 0, socket.ReadFromBuffer(ref buffer));
                 socket.Send("hi");
 
                 Assert.True(connected);
-                Assert.Equal("ok", text);
+                Assert.Equal("okab", text);
                 Assert.Equal("hi", Encoding.ASCII.GetString(server.Read(2)));
                 socket.Disconnect();
             }
