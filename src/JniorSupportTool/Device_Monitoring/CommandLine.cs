@@ -52,9 +52,9 @@ namespace Telnet.test
                     ipTextBox1.IPAddress = (string)address;
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Trace.WriteLine(ex1.ToString());
+                Trace.WriteLine(ex.ToString());
             }
         }
 
@@ -155,9 +155,9 @@ namespace Telnet.test
             {
                 if (!control.IsDisposed)
                 {
-                    if (text.Equals(string.Empty) && control is TextBoxEx test)
+                    if (text.Equals(string.Empty) && control is TextBoxEx textBoxEx)
                     {
-                        test.ClearBuffer();
+                        textBoxEx.ClearBuffer();
                     }
 
                     control.Text = text;
@@ -314,9 +314,9 @@ namespace Telnet.test
                     }));
                 }
             }
-            catch (Exception ex4)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex4.ToString());
+                Console.WriteLine(ex.ToString());
             }
             _outputWindowUpdateThread = null;
         }
@@ -356,9 +356,9 @@ namespace Telnet.test
                             {
                                 connection.Connect();
                             }
-                            catch (MissingMethodException ex6)
+                            catch (MissingMethodException ex)
                             {
-                                MessageBox.Show(this, ex6.ToString(), "Missing Method Exception", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                MessageBox.Show(this, ex.ToString(), "Missing Method Exception", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
                         else
