@@ -53,11 +53,11 @@ namespace JniorCommandLine
         {
             try
             {
-                Socket _callbackSocket = (Socket)ar.AsyncState;
-                if (_callbackSocket != null)
+                Socket callbackSocket = (Socket)ar.AsyncState;
+                if (callbackSocket != null)
                 {
-                    _callbackSocket.EndConnect(ar);
-                    if (_callbackSocket.Connected)
+                    callbackSocket.EndConnect(ar);
+                    if (callbackSocket.Connected)
                     {
                         Thread tReceive = new Thread(ReceiveLoop);
                         tReceive.IsBackground = true;
@@ -89,24 +89,24 @@ namespace JniorCommandLine
                         // parse out the telnet IAC commands and reply accordingly
                         for (int i = 0; i < charsReceived; i++)
                         {
-                            switch((byte)buffer[i])
+                            switch(buffer[i])
                             {
                                 // skip any attempts at NOP
-                                case (byte)241:
+                                case 241:
                                     RemoveByteFromArray(ref buffer, i, ref charsReceived);
                                     i--;
                                     break;
-                                case (byte)255:   // IAC
+                                case 255:   // IAC
                                     // a command split by the receive: read its remaining bytes
                                     int more;
                                     while (charsReceived < i + 3 && (more = _socket.Receive(buffer, charsReceived, i + 3 - charsReceived, SocketFlags.None)) > 0)
                                         charsReceived += more;
 
                                     RemoveByteFromArray(ref buffer, i, ref charsReceived); // remove IAC from array
-                                    int request = (int)buffer[i];
+                                    int request = buffer[i];
 
                                     RemoveByteFromArray(ref buffer, i, ref charsReceived);
-                                    int option = (int)buffer[i];
+                                    int option = buffer[i];
 
                                     RemoveByteFromArray(ref buffer, i, ref charsReceived);
                                     // decrement i to read character that is shifted left by removing option byte
@@ -118,20 +118,20 @@ namespace JniorCommandLine
                                         case 1:
                                             // DO
                                             if(request == 251)
-                                                Send(new byte[]{(byte)255, (byte)253, 1});
+                                                Send(new byte[]{255, 253, 1});
                                             // DON'T
                                             if(request == 252)
-                                                Send(new byte[]{(byte)255, (byte)254, 1});
+                                                Send(new byte[]{255, 254, 1});
                                             break;
 
                                         // SUPPRESS GA
                                         case 3:
                                             // DO
                                             if(request == 251)
-                                                Send(new byte[]{(byte)255, (byte)253, 3});
+                                                Send(new byte[]{255, 253, 3});
                                             // DON'T
                                             else if(request == 252)
-                                                Send(new byte[]{(byte)255, (byte)254, 3});
+                                                Send(new byte[]{255, 254, 3});
                                             break;
                                     }
                                     break;
