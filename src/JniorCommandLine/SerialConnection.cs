@@ -46,8 +46,8 @@ namespace JniorCommandLine
 
                 _serial.BaudRate = _baud;
                 _serial.DataBits = _dataBits;
-                _serial.StopBits = (StopBits)Enum.Parse(typeof(StopBits), _stopBits.ToString());
-                _serial.Parity = (Parity)Enum.Parse(typeof(Parity), _parity.ToString());
+                _serial.StopBits = (StopBits)Enum.Parse(typeof(StopBits), _stopBits);
+                _serial.Parity = (Parity)Enum.Parse(typeof(Parity), _parity);
                 _serial.Handshake = (Handshake)Enum.Parse(typeof(Handshake), _flowControl);
 
                 if (_serial.IsOpen)
@@ -74,7 +74,7 @@ namespace JniorCommandLine
             try
             {
                 int charsReceived;
-                while ((charsReceived = _serial.Read(buffer, 0, 1024)) > 0)
+                while ((charsReceived = _serial.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     try
                     {
